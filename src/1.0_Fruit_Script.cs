@@ -179,6 +179,7 @@ public class Fruit_Script : MonoBehaviour {
 			GameObject Astorid_Spawmer_Game_Object = GameObject.FindWithTag("Astroid_Spawner");
 			Spawn_Astorids My_Spawn_Astorid = Astorid_Spawmer_Game_Object.GetComponent<Spawn_Astorids>();
 			My_Spawn_Astorid.Current_Amount_Nugs = My_Spawn_Astorid.Current_Amount_Nugs - 1;
+			My_Spawn_Astorid.Game_Controler.Update_Nuggets(1);
 			
 			
 			AudioSource.PlayClipAtPoint(NUG_IN_Audio, My_Listener.transform.position);

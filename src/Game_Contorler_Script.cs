@@ -10,7 +10,7 @@ using UnityEngine.UI;
 public class Game_Contorler_Script : MonoBehaviour {
 
 	
-	int Game_Mode = -1;
+	public int Game_Mode = -1;
 	int MAIN_GAME_LEVEL;
 	bool Fisrt_Time_Run = true;
 	public NUG_Next_Bank_UI_Script My_NUG_Next_Bank_UI_Script;

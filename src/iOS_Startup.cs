@@ -19,6 +19,7 @@ public class iOS_Startup : MonoBehaviour {
        iAdBannerController.instance.InterstitialAdDidLoadAction += InterstitialAdDidLoadAction;
        iAdBannerController.instance.LoadInterstitialAd();
 
+       GameCenterManager.OnAuthFinished += OnAuthFinished;
        GameCenterManager.init();
 
      #endif

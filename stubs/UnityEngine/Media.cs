@@ -1,0 +1,78 @@
+// Stand-in for Unity's sound, rendering and screen types: fields only; a clip played is printed as one line.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public class AudioClip : Object { }
+	public class Texture2D : Object { }
+	public class Sprite : Object { }
+
+	public class Material : Object
+	{
+		public Color color = new Color(1f, 1f, 1f, 1f);
+	}
+
+	public class AudioSource : Behaviour
+	{
+		public AudioClip clip;
+		public float volume = 1f;
+		public bool loop;
+		public float time;
+		public bool mute;
+		public void Play() { Host.Print("play " + (clip == null ? "(no clip)" : clip.name) + (loop ? " (loop)" : "")); }
+		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { Host.Print("play " + (clip == null ? "(no clip)" : clip.name)); }
+	}
+
+	public static class AudioListener
+	{
+		public static bool pause;
+		public static float volume = 1f;
+	}
+
+	public class ParticleSystem : Component
+	{
+		public bool enableEmission = true;
+		public int maxParticles = 1000;
+	}
+
+	public class Renderer : Component
+	{
+		public bool enabled = true;
+		Material shared;
+		public Material material { get { return shared ?? (shared = new Material()); } set { shared = value; } }
+
+		internal override Component Copy()
+		{
+			Renderer copy = (Renderer)base.Copy();
+			if (shared != null) copy.shared = new Material { color = shared.color };
+			return copy;
+		}
+	}
+
+	public enum LightShadows { None, Hard, Soft }
+
+	public class Light : Behaviour
+	{
+		public LightShadows shadows;
+	}
+
+	public class Camera : Behaviour
+	{
+		/// <summary>The camera on the object tagged MainCamera.</summary>
+		public static Camera main { get { GameObject g = GameObject.FindWithTag("MainCamera"); return g == null ? null : g.GetComponent<Camera>(); } }
+	}
+
+	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+
+	public static class Screen
+	{
+		public static int width = 1024;
+		public static int height = 768;
+	}
+
+	public static class GUI
+	{
+		/// <summary>Recorded in Host.Drawn for the frame.</summary>
+		public static void DrawTexture(Rect position, Texture2D image) { Host.Drawn.Add((image == null ? "(no texture)" : image.name) + " " + position); }
+	}
+}
