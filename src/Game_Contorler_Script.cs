@@ -302,6 +302,7 @@ public class Game_Contorler_Script : MonoBehaviour {
 		// Mode 2 skips the game-over text and nugget penalty. After the 1.5 s timer the start
 		// screen shows, but since Fisrt_Time_Run is still true no interstitial ad is shown.
 		Build_Game_Mode = 2;
+		Build_Game_Timer = Time.time + 1.5f;
 
 		// Taken after scene load so the energy bar flashes can restore the original colour.
 		Save_Color = Energy_Bar_Image.color;
