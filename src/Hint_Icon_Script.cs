@@ -55,8 +55,8 @@ bool Direction = true;
 			This_Color.a -= Time.deltaTime*1.1f;
 
 			if(This_Color.a < 0){
-			This_Color.a = 1;
-			Direction = false;
+			This_Color.a = 0;
+			Direction = true;
 			} 
 				
 		}
