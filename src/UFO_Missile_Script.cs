@@ -27,8 +27,8 @@ void Start () {
 
         Missile_Handeler_Script Missile_Handeler = (Missile_Handeler_Script)This_Object.GetComponent<Missile_Handeler_Script>();
 
-        // A spawn is refused only once the count is already above Max_Missiles.
-        if(Missile_Handeler.Missiles > Missile_Handeler.Max_Missiles){
+        // A spawn is refused once the count has reached Max_Missiles.
+        if(Missile_Handeler.Missiles >= Missile_Handeler.Max_Missiles){
             
 
             Destroy(gameObject);
