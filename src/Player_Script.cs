@@ -200,7 +200,11 @@ public class Player_Script : MonoBehaviour
         {
             Tracktor_Beam_Kill();
 
-            My_Hint_Controler_Script.Nug_Hint_Mode=My_Hint_Controler_Script.Last_Nug_Hint_Mode;
+            // A mode turned off (-1, -99) while towing stays off.
+            if(My_Hint_Controler_Script.Nug_Hint_Mode>=0)
+            {
+                My_Hint_Controler_Script.Nug_Hint_Mode=My_Hint_Controler_Script.Last_Nug_Hint_Mode;
+            }
         }
 
         // Counts physics steps, not seconds.
