@@ -109,7 +109,7 @@ namespace UnityEngine
 		}
 
 		/// <summary>Sends a message to every live script on the object.</summary>
-		public static void Send(GameObject g, string message, object argument = null)
+		static void Send(GameObject g, string message, object argument = null)
 		{
 			if (g == null || !g.active) return;
 			foreach (MonoBehaviour b in g.components.OfType<MonoBehaviour>().ToList())
