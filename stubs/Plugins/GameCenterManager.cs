@@ -1,6 +1,5 @@
 // Stand-in for the iOS native plug-in's Game Center: sign-in answers at once (success only when Host.Game_Center_Signs_In); each call prints one line.
 using System;
-using System.Collections.Generic;
 using System.Globalization;
 using UnityEngine;
 
@@ -8,8 +7,6 @@ public static class GameCenterManager {
 
 	internal static Action<ISN_Result> Auth_Finished_Handlers;
 	internal static GameCenterPlayer Signed_In_Player;
-	internal static Dictionary<string, float> Achievements = new Dictionary<string, float>();
-	internal static Dictionary<string, long> Scores = new Dictionary<string, long>();
 
 	// Those waiting get the one answer to the sign-in they asked for, and are then let go.
 	public static event Action<ISN_Result> OnAuthFinished {
@@ -40,17 +37,14 @@ public static class GameCenterManager {
 	}
 
 	public static void submitAchievement(float percent, string achievementId, bool isCompleteNotification) {
-		Achievements[achievementId] = percent;
 		Host.Print("GameCenter: submitAchievement " + achievementId + " " + percent.ToString(CultureInfo.InvariantCulture) + " " + (isCompleteNotification ? "true" : "false"));
 	}
 
 	public static void resetAchievements() {
-		Achievements.Clear();
 		Host.Print("GameCenter: resetAchievements");
 	}
 
 	public static void reportScore(long score, string leaderboardId) {
-		Scores[leaderboardId] = score;
 		Host.Print("GameCenter: reportScore " + leaderboardId + " " + score);
 	}
 

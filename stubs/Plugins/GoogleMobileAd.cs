@@ -1,34 +1,27 @@
 // Stand-in for the Google mobile ads plug-in: banners by id and an interstitial, all loading at once; each call prints one line.
-using System.Collections.Generic;
 using UnityEngine;
 
 public static class GoogleMobileAd {
 
-	internal static bool Initialised;
 	internal static int Last_Banner_Id;
-	internal static Dictionary<int, bool> Banners_Shown = new Dictionary<int, bool>();
 	internal static bool Interstitial_Loaded;
 
 	public static void Init(string adUnitId) {
-		Initialised = true;
 		Host.Print("GoogleAd: Init " + adUnitId);
 	}
 
 	// A new banner loads at once and shows; the answer is its id, counted from 1.
 	public static int CreateAdBanner(TextAnchor anchor) {
 		Last_Banner_Id += 1;
-		Banners_Shown[Last_Banner_Id] = true;
 		Host.Print("GoogleAd: banner " + Last_Banner_Id + " created at " + anchor);
 		return Last_Banner_Id;
 	}
 
 	public static void ShowBanner(int id) {
-		Banners_Shown[id] = true;
 		Host.Print("GoogleAd: banner " + id + " shown");
 	}
 
 	public static void DestroyBanner(int id) {
-		Banners_Shown.Remove(id);
 		Host.Print("GoogleAd: banner " + id + " destroyed");
 	}
 

@@ -54,12 +54,8 @@ namespace UnityEngine
 			iAdBannerController.Current = null;
 			GameCenterManager.Auth_Finished_Handlers = null;
 			GameCenterManager.Signed_In_Player = null;
-			GameCenterManager.Achievements.Clear();
-			GameCenterManager.Scores.Clear();
 			SA_Singleton<GooglePlayManager>.Current = null;
-			GoogleMobileAd.Initialised = false;
 			GoogleMobileAd.Last_Banner_Id = 0;
-			GoogleMobileAd.Banners_Shown.Clear();
 			GoogleMobileAd.Interstitial_Loaded = false;
 		}
 
