@@ -577,8 +577,7 @@ public class Game_Contorler_Script : MonoBehaviour {
 			if(New_Nuggets == 1)
 			{
 				GUI_1_NUG_Object.SetActive(true);
-				// A single nugget adds 0.5 energy. The bar shows 0.5*2 = 1 even when the total is
-				// higher, unless the cap at 1 makes it show 2.
+				// A single nugget adds 0.5 energy, capped at 1; the bar's x scale is twice the energy.
 				float New_Scale = 0.5f;
 				Player_Script My_Player_Script = My_Player.GetComponent<Player_Script>();
 				My_Player_Script.Energy = My_Player_Script.Energy + New_Scale;
@@ -588,7 +587,7 @@ public class Game_Contorler_Script : MonoBehaviour {
 					New_Scale = 1f;
 
 				}
-				Energy_Bar_Mk2.transform.localScale = new Vector3(New_Scale*2, Energy_Bar_Mk2.transform.localScale.y, Energy_Bar_Mk2.transform.localScale.z);
+				Energy_Bar_Mk2.transform.localScale = new Vector3(My_Player_Script.Energy*2, Energy_Bar_Mk2.transform.localScale.y, Energy_Bar_Mk2.transform.localScale.z);
 
 
 				Energy_Bar_Image.color = new Color(Energy_Bar_Image.color.r, Energy_Bar_Image.color.g, Energy_Bar_Image.color.b, 1.0f);

@@ -71,6 +71,7 @@ public class Player_Script : MonoBehaviour
     public Vector2 My_Stick;
 
     public bool Trust_On;
+    private bool Last_A_Button_Status;
     private float Trust_Force;
     private int Trust_Time;
     private float Rotate_Direction;
@@ -126,6 +127,7 @@ public class Player_Script : MonoBehaviour
         My_Spawn_Fx = (GameObject)Instantiate(Ship_Spawn_Fx, transform.position, transform.rotation);
 
         Trust_On=false;
+        Last_A_Button_Status=false;
         Trust_Force=0.0f;
         Trust_Time=0;
         Rotate_Direction=0.0f;
@@ -357,15 +359,12 @@ public class Player_Script : MonoBehaviour
            
         }
 
-        // The on-screen A button overrides the arrow-key thrust on every step, so keyboard thrust
-        // only lasts until this line runs.
-        if(My_GameUiManager_Script.A_Button_Status==true)
+        // The on-screen A button sets the thrust only when its own state changes, so arrow-key
+        // thrust lasts until its key-up.
+        if(My_GameUiManager_Script.A_Button_Status!=Last_A_Button_Status)
         {
-            Trust_On=true;
-        }
-        else
-        {
-            Trust_On=false;
+            Last_A_Button_Status=My_GameUiManager_Script.A_Button_Status;
+            Trust_On=Last_A_Button_Status;
         }
 
         // B only ever turns firing on; the missile gate clears it again.

@@ -36,6 +36,8 @@ public class Spawn_Astorids : MonoBehaviour {
 			Current_Amount_Nugs = -1;
 		}
 		if(Respawn){
+			// A new field starts with no nuggets of its own.
+			Current_Amount_Nugs = 0;
 			for(int i=0; i<Start_Amount; i++){
 				Pass = 1;
 				// Positions are redrawn until one passes; int Random.Range gives x and z from -20

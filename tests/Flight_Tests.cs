@@ -54,12 +54,16 @@ public class Flight_Tests : Game_Test
 	{
 		Play();
 		Vector3 start = Obj("Player").transform.position;
+		Run("key UpArrow down", "wait 1", "key UpArrow up", "wait 0.02");
+		Assert.True(Obj("Player").transform.position.z > start.z + 0.3f);
+		Assert.False(Ship.Trust_On);
+		float speed = Obj("Player").rigidbody.velocity.z;
 		Run("ui GameUiManager_Script.A_Button_ true", "wait 0.5");
 		Assert.True(Ship.Trust_On && Ship.Partical_Object_01.enableEmission && !Ship.Thrusters.mute);
 		Assert.True(Ship.Partical_Vaper.enableEmission);
 		Run("wait 0.5");
 		Assert.False(Ship.Partical_Vaper.enableEmission);
-		Assert.True(Obj("Player").transform.position.z > start.z + 0.3f);
+		Assert.True(Obj("Player").rigidbody.velocity.z > speed + 0.5f);
 		Run("ui GameUiManager_Script.A_Button_ false", "key LeftArrow down", "wait 0.3", "key LeftArrow up", "wait 0.5");
 		Assert.InRange(Obj("Player").transform.eulerAngles.y, 180f, 359.9f);
 		Run("stick 1 0", "wait 1", "stick off");

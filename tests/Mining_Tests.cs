@@ -42,6 +42,7 @@ public class Mining_Tests : Game_Test
 		Assert.Equal(Green, text.color);
 		Assert.True(Obj("1_NUG").activeSelf);
 		Assert.Equal(0.7f, Get<Player_Script>("Player").Energy, 3);
+		Assert.Equal(1.4f, Obj("Energy_Bar_Mk2").transform.localScale.x, 3);
 		Assert.Equal(5, Pref("ST_Nuggets"));
 		Assert.True(Obj("Nugget(Clone)").rigidbody.useGravity);
 		Assert.Equal(1, Pref("ST_BanK"));
@@ -84,8 +85,11 @@ public class Mining_Tests : Game_Test
 	[Fact]
 	public void Job_17_asteroid_field_and_level_complete()
 	{
+		// A first run through the tutorial: the demo nugget banked before the field spawns.
 		Save(50, 5, 1, 4);
-		Play();
+		Game(first_run: true);
+		Run("stick 1 0", "wait 0.82", "stick off", "wait 4.2", "enter Demo_Nugget Nugget_Safe_Zone", "wait 8");
+		Run("ui GameUiManager_Script.Go_Button_Function", "wait 6.6");
 		GameObject[] rocks = Named("Astorid");
 		Assert.Equal(50, rocks.Length);
 		Assert.All(new[] { "Large", "Medium", "Small" }, n => Assert.True(Clones("Astorid_" + n) > 0));
@@ -100,13 +104,17 @@ public class Mining_Tests : Game_Test
 		Break(50);
 		Assert.Equal(rocks.Select(r => r.transform.position), Named("Nugget(").Select(n => n.transform.position));
 		Run("wait 0.02");
-		foreach (GameObject n in Named("Nugget(")) Host.Enter(n, Obj("Nugget_Safe_Zone"));
+		GameObject[] nuggets = Named("Nugget(");
+		foreach (GameObject n in nuggets.Skip(1)) Host.Enter(n, Obj("Nugget_Safe_Zone"));
+		Run("wait 0.06");
+		Assert.False(Said("play Level_Cleared"));
+		Host.Enter(nuggets[0], Obj("Nugget_Safe_Zone"));
 		Run("wait 0.06");
 		Assert.Equal(0, Clones("UFO_Type_1") + Clones("UFO_Type_2"));
 		Assert.True(Clones("Baddy_Gone_Fx") > 0);
 		Assert.True(Said("play Level_Cleared"));
 		Run("wait 3.1");
-		Assert.Equal("105", Get<Text>("Nugget_Text").text);
+		Assert.Equal("106", Get<Text>("Nugget_Text").text);
 		Run("wait 3.1");
 		Assert.All(new[] { "Life_1", "Life_2", "Life_3" }, n => Assert.True(Get<Image>(n).enabled));
 		Assert.Equal(50, Named("Astorid").Length);
