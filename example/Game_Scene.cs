@@ -43,7 +43,7 @@ public static partial class Scenes
 		Make("Ground", "Ground", y: 0f);
 		GameObject processor = Make("Nugget_Processer", x: 0f, y: Y, z: 0f);
 		Make("Nugget_Safe_Zone", "Nugget_Safe_Zone", x: 0f, y: Y, z: 0f).AddComponent<Nugget_Safe_Zone_Script>();
-		Make("Smelter", x: 1f, y: Y, z: 1f).AddComponent<Smelting_Flames_Script>().Flames = Fx("Flames");
+		Make("Smelter", x: 1f, y: Y, z: 1f).AddComponent<Smelting_Flames_Script>().Flames = Burst("Flames");
 		Make("Grinder", x: -1f, y: Y, z: 1f).AddComponent<Grind_Script>().Speed = 90f;
 		var debris = Make("Debri_Spawner", x: -25f, y: Y, z: 25f).AddComponent<Spawn_Debri_Script>();
 		debris.Debri_Black = Fx("Debri_Black");
@@ -69,6 +69,7 @@ public static partial class Scenes
 		ship.Thrusters = player.AddComponent<AudioSource>();
 		ship.Thrusters.clip = Clip("Thrusters");
 		ship.Thrusters.loop = true;
+		ship.Thrusters.playOnAwake = true;
 		ship.Audio_FX = player.AddComponent<AudioSource>();
 		ship.Rock_Hit_AFX = Clip("Rock_Hit");
 		ship.Crashing_AFX = Clip("Crashing");
@@ -90,12 +91,12 @@ public static partial class Scenes
 		ship.Partical_Object_03 = Particles("Thrust_3");
 		ship.Partical_Object_04 = Particles("Thrust_4");
 		ship.Partical_Vaper = Particles("Vapour_Trail");
-		ship.Player_Explode_Fx = Fx("Player_Explode_Fx");
-		ship.Damage_Fx = Fx("Damage_Fx");
-		ship.Ship_Hit_Fx = Fx("Ship_Hit_Fx");
-		ship.Ship_Spawn_Fx = Fx("Ship_Spawn_Fx");
-		ship.Ship_Hit_Smoke = Fx("Ship_Hit_Smoke");
-		ship.Pickup_Claimed = Fx("Pickup_Claimed");
+		ship.Player_Explode_Fx = Burst("Player_Explode_Fx");
+		ship.Damage_Fx = Burst("Damage_Fx");
+		ship.Ship_Hit_Fx = Burst("Ship_Hit_Fx");
+		ship.Ship_Spawn_Fx = Burst("Ship_Spawn_Fx");
+		ship.Ship_Hit_Smoke = Burst("Ship_Hit_Smoke");
+		ship.Pickup_Claimed = Burst("Pickup_Claimed");
 		ship.ctrl = touch;
 		ship.Tractor_Base = Make("Tractor_Base");
 		ship.My_Hint_Controler_Script = hints;
@@ -108,7 +109,7 @@ public static partial class Scenes
 		GameObject missile = Host.Prefab("Player_Missile", trail);
 		missile.tag = "Missile";
 		var rocket = Body<Player_Missile_Script>(missile);
-		rocket.Explosion = Fx("Missile_Explosion");
+		rocket.Explosion = Burst("Missile_Explosion");
 		rocket.This_Audio_Sorce = missile.AddComponent<AudioSource>();
 		rocket.Missile_Sound = Clip("Missile_1");
 		rocket.Missile_Sound2 = Clip("Missile_2");
@@ -118,11 +119,11 @@ public static partial class Scenes
 		ship.Missile = missile;
 
 		// Tractor beam
-		GameObject arm = Make("Tractor_Beam_Arm", z: 2.15f);
+		GameObject arm = Child(Make("Tractor_Beam_Arm"), player, z: 2.15f);
 		var arm_script = arm.AddComponent<Tractor_Beam_Arm_Script>();
 		arm.AddComponent<Tractor_Latch_script>();
 		var beam = Make("Tractor_Beam_Main").AddComponent<Tractor_Beam_Script>();
-		beam.Beam = Make("Tractor_Beam");
+		beam.Beam = Child(Make("Tractor_Beam"), player);
 		beam.Rocket = player;
 		beam.TracterBeam_Sound = beam.gameObject.AddComponent<AudioSource>();
 		beam.My_Tractor_Beam_Arm_Script = arm_script;
@@ -135,7 +136,8 @@ public static partial class Scenes
 		GameObject nugget_hint = Fx("Nugget_Hint");
 		GameObject nugget_fx = Host.Prefab("Nug_Spawn_Fx");
 		nugget_fx.AddComponent<ParticleSystem>();
-		GameObject nugget = Host.Prefab("Nugget");
+		GameObject nugget = Host.Prefab("Nugget", nugget_hint);
+		Child(nugget_hint, nugget);
 		Nugget(nugget, nugget_fx, nugget_hint);
 		nugget.rigidbody.drag = 0.5f;
 		nugget.AddComponent<Nugget_Script>();
@@ -152,7 +154,7 @@ public static partial class Scenes
 		GameObject health = Fx("Pickup_Health", Fx("Pickup_Cross_1"), Fx("Pickup_Cross_2"));
 		health.tag = "Helth";
 		var pickup = health.AddComponent<PickUp_Script>();
-		pickup.Disapair_Fx = Fx("Pickup_Fx");
+		pickup.Disapair_Fx = Burst("Pickup_Fx");
 		pickup.Cross1 = health.parts[0];
 		pickup.Cross2 = health.parts[1];
 		pickup.Spawn_Sound = Clip("Pickup_Spawn");
@@ -161,7 +163,7 @@ public static partial class Scenes
 		GameObject ufo_missile = Host.Prefab("UFO_Missile");
 		ufo_missile.tag = "UFO_Missile";
 		var homing = Body<UFO_Missile_Script>(ufo_missile);
-		homing.Explosion = Fx("UFO_Missile_Explosion");
+		homing.Explosion = Burst("UFO_Missile_Explosion");
 		homing.m_target = player.transform;
 		homing.Missile_Fx = Fx("UFO_Missile_Fx");
 		baddies.Game_Controler = controller;
@@ -203,7 +205,7 @@ public static partial class Scenes
 		GameObject tut_nug_1 = Make("Tut_Nug_01", active: false);
 		var pointer = tut_nug_1.AddComponent<Spawn_Tut_Script>();
 		pointer.Pointing_Object = Make("Tut_Pointer", active: false);
-		pointer.My_Spawn_Fx = Fx("Tut_Spawn_Fx");
+		pointer.My_Spawn_Fx = Burst("Tut_Spawn_Fx");
 		pointer.My_Audio_Fx = Clip("Tut_Pointer");
 		pointer.My_Listener = ear;
 		GameObject tut_nug_2 = Make("Tut_Nug_02", active: false);
@@ -211,9 +213,9 @@ public static partial class Scenes
 		point.Hand = Make("Point_Hand");
 		point.Reference_Transform = processor.transform;
 		GameObject demo = Make("Demo_Nugget", "Nugget", false, 3f, Y, -3f);
-		var demo_fruit = Nugget(demo, nugget_fx, Make("Demo_Nugget_Hint", active: false));
-		var point_at = Make("Hand_Pointer_Rig").AddComponent<Point_At_Game_Object_Script>();
-		point_at.Hand = Make("Demo_Hand");
+		var demo_fruit = Nugget(demo, nugget_fx, Child(Make("Demo_Nugget_Hint", active: false), demo));
+		var point_at = Child(Make("Hand_Pointer_Rig"), demo).AddComponent<Point_At_Game_Object_Script>();
+		point_at.Hand = Child(Make("Demo_Hand"), point_at.gameObject);
 		point_at.Hand.AddComponent<Hand_Pointer_Script>();
 		point_at.Reference_Transform = demo.transform;
 
@@ -274,7 +276,7 @@ public static partial class Scenes
 		controller.Gui_Life_Image_02 = life_2;
 		controller.Gui_Life_Image_03 = life_3;
 		controller.Baddy_Controler = baddies;
-		controller.SpawnFx = Fx("Baddy_Gone_Fx");
+		controller.SpawnFx = Burst("Baddy_Gone_Fx");
 		controller.My_Level_Cleared_Alert_Script = cleared;
 		controller.Tutorial_Level = 0;
 		controller.Tut_Zone = tut_zone;
@@ -305,10 +307,12 @@ public static partial class Scenes
 		// Pause menu and the UI manager
 		var pause = Make("Pause_Controler").AddComponent<Pause_Controler_Script>();
 		pause.My_Scoring_Script = scoring;
-		pause.Score_Text = Label("Paused_Score_Text", "", false);
-		pause.My_Licence_Script = licence;
-		pause.Mini_Licence_Miner = Make("Mini_Licence_Miner", active: false);
 		pause.Paused_Background = Make("Paused_Background", active: false);
+		pause.Pause_Screen = Child(Make("Pause_Screen", active: false), pause.Paused_Background);
+		pause.Score_Text = Label("Paused_Score_Text", "");
+		Child(pause.Score_Text.gameObject, pause.Pause_Screen);
+		pause.My_Licence_Script = licence;
+		pause.Mini_Licence_Miner = Child(Make("Mini_Licence_Miner", active: false), pause.Pause_Screen);
 		pause.Paused_Audio_Button = Button("Paused_Audio_Button", "Audio", false);
 		pause.Paused_Info_Button = Button("Paused_Info_Button", "Info", false);
 		pause.Paused_Instructions_Button = Button("Paused_Instructions_Button", "Instructions", false);
@@ -321,7 +325,6 @@ public static partial class Scenes
 		pause.Paused_Score_Label = pause.Score_Text.gameObject;
 		pause.Paused_Score = pause.Score_Text.gameObject;
 		pause.ctrl = touch;
-		pause.Pause_Screen = Make("Pause_Screen", active: false);
 
 		ui.My_Pellelix_iOS_Game_Center_InGame = center;
 		ui.My_Pellelix_iOS_iAds = ads;
@@ -391,13 +394,13 @@ public static partial class Scenes
 		var ai = Body<UFO_AI_Script>(g);
 		g.AddComponent<UFO_Script>();
 		ai.Baddy_Game_Controler = keeper;
-		ai.Spawn_Fx = Fx("UFO_Spawn_Fx");
+		ai.Spawn_Fx = Burst("UFO_Spawn_Fx");
 		ai.UFO_Type = type;
 		ai.Missile = missile;
 		ai.Target_Rigidbody = player.rigidbody;
 		ai.m_target = player.transform;
-		ai.UFO_Explosion = Fx("UFO_Explosion");
-		ai.Crashing_Explosion = Fx("Crashing_Explosion");
+		ai.UFO_Explosion = Burst("UFO_Explosion");
+		ai.Crashing_Explosion = Burst("Crashing_Explosion");
 		ai.Debri = Fx("UFO_Debri");
 		ai.Partical_Object_01 = g.AddComponent<ParticleSystem>();
 		ai.Acceration = type == 1 ? 2f : 3f;

@@ -38,6 +38,22 @@ public static partial class Scenes
 		return g;
 	}
 
+	/// <summary>A one-shot effect prefab: its particles autodestruct, so it is gone 2 s after it starts.</summary>
+	static GameObject Burst(string name)
+	{
+		GameObject g = Fx(name);
+		g.AddComponent<ParticleAnimator>().autodestruct = true;
+		return g;
+	}
+
+	/// <summary>Nests the object under parent, at that local position.</summary>
+	static GameObject Child(GameObject g, GameObject parent, float x = 0f, float y = 0f, float z = 0f)
+	{
+		g.transform.parent = parent.transform;
+		g.transform.localPosition = new Vector3(x, y, z);
+		return g;
+	}
+
 	static AudioClip Clip(string name) { return new AudioClip { name = name }; }
 	static Sprite Art(string name) { return new Sprite { name = name }; }
 
@@ -73,7 +89,7 @@ public static partial class Scenes
 		GameObject ship = Make("Diddy_Naught", z: 10f);
 		ship.AddComponent<Title_Ship_Script>();
 		Make("Title_Window").AddComponent<TiltWindow>();
-		Make("GallyBlox_Cube", x: 4f, z: 12f).AddComponent<GallyBlox_Cube_Script>().Block_Turn_Object = Fx("Block_Turn_Fx");
+		Make("GallyBlox_Cube", x: 4f, z: 12f).AddComponent<GallyBlox_Cube_Script>().Block_Turn_Object = Burst("Block_Turn_Fx");
 
 		GameObject camera = Make("Title_Camera", "MainCamera");
 		camera.AddComponent<Camera>();
@@ -87,7 +103,7 @@ public static partial class Scenes
 		fly.Button1 = Make("Title_Button_1");
 		fly.Button2 = Make("Title_Button_2");
 		fly.Diddy_Naught = ship;
-		fly.DiddyNaught_FX = Fx("DiddyNaught_FX");
+		fly.DiddyNaught_FX = Burst("DiddyNaught_FX");
 		fly.GO = Clip("GO");
 		fly.Whoosh = Clip("Whoosh");
 		fly.Hi_Audio = Clip("Hi");
@@ -101,7 +117,7 @@ public static partial class Scenes
 		go.AddComponent<Renderer>();
 		var pulse = go.AddComponent<Go_Button_Script>();
 		pulse.Attrect_Fx = Fx("Attrect_Fx");
-		pulse.Select_Effect = Fx("Select_Effect");
+		pulse.Select_Effect = Burst("Select_Effect");
 		pulse.Titel_Camera = camera;
 		pulse.Info_Button = Button("Info_Button", "Info_New");
 		pulse.Audio_Button = Button("Audio_Button", "Mute_OFF");

@@ -61,6 +61,12 @@ public class Display_Tests : Game_Test
 		Assert.Equal(1, h.Last_Nug_Hint_Mode);
 		Run("click Player", "wait 0.1");
 		Assert.Equal(1, h.Nug_Hint_Mode);
+		Play();
+		Run("ui GameUiManager_Script.B_Button_ true", "wait 0.04", "ui GameUiManager_Script.B_Button_ false");
+		Host.Hit(Host.Objects.Last(g => g.tag == "Asstroid"), Obj("Player_Missile(Clone)"));
+		Hints.Nug_Hint_Mode = 2;
+		Run("wait 0.04");
+		Assert.True(Obj("Nugget_Hint(Clone)").activeInHierarchy);
 	}
 
 	[Fact]
@@ -142,21 +148,19 @@ public class Display_Tests : Game_Test
 		Assert.Equal(1.08f, X("Mine_2"), 4);
 		Transform grinder = Obj("Grinder").transform;
 		float y = grinder.eulerAngles.y, t = 0;
+		var flames = new System.Collections.Generic.HashSet<GameObject>();
 		for (int i = 0; i < 250; i++)
 		{
-			int n = Clones("Flames");
 			Host.Frame();
-			if (Clones("Flames") == n) continue;
-			Assert.Equal(n + 1, Clones("Flames"));
+			GameObject[] fresh = Host.Objects.Where(g => g.name == "Flames(Clone)" && flames.Add(g)).ToArray();
+			if (fresh.Length == 0) continue;
+			GameObject flame = Assert.Single(fresh);
+			Assert.InRange(flame.transform.position.x, 0f, 2f);
+			Assert.InRange(flame.transform.position.z, 0f, 2f);
 			if (t > 0) Assert.InRange(Time.time - t, 0.399f, 1.021f);
 			t = Time.time;
 		}
-		Assert.InRange(Clones("Flames"), 5, 13);
-		Assert.All(Host.Objects.Where(g => g.name == "Flames(Clone)"), g =>
-		{
-			Assert.InRange(g.transform.position.x, 0f, 2f);
-			Assert.InRange(g.transform.position.z, 0f, 2f);
-		});
+		Assert.InRange(flames.Count, 5, 13);
 		Assert.Equal((y + 450) % 360, grinder.eulerAngles.y, 2);
 		Assert.Equal(10, Clones("Debri_Black"));
 		Assert.Equal(2f, X("Mine_1"), 4);

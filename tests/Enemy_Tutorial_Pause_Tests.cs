@@ -56,8 +56,9 @@ public class Enemy_Tutorial_Pause_Tests : Game_Test
 		Assert.Equal(50 * type, Score());
 		Assert.Equal(1, Clones("UFO_Debri"));
 		Assert.True(ufo.rigidbody.useGravity && ufo.tag == "BaddyDEAD");
-		Run("wait 3.4");
-		Assert.True(ufo != null && Clones("Crashing_Explosion") > 0);
+		bool boom = false;
+		for (int i = 0; i < 170; i++) { Host.Frame(); boom |= Clones("Crashing_Explosion") > 0; }
+		Assert.True(ufo != null && boom);
 		Run("wait 0.2");
 		Assert.True(ufo == null);
 		Assert.Equal(Clones("UFO_Type_1") + Clones("UFO_Type_2"), Keeper().Baddies_Type_01 + Keeper().Baddies_Type_02);
@@ -126,7 +127,7 @@ public class Enemy_Tutorial_Pause_Tests : Game_Test
 		Run("wait 0.2");
 		On(true, "Demo_Nugget", "Tut_Nug_01", "Tut_Pointer");
 		On(false, "Tut_Nug_02", "Nugget_Processer");
-		Assert.NotNull(Obj("Demo_Hand").rigidbody);
+		Assert.True(Obj("Demo_Hand").activeInHierarchy);
 		Run("move Demo_Nugget 0 15.05745 -5", "enter Grab_Zone Demo_Nugget", "wait 0.04");
 		On(true, "Tut_Nug_02", "Nugget_Processer");
 		float z = Obj("Point_Hand").transform.position.z;
@@ -137,6 +138,7 @@ public class Enemy_Tutorial_Pause_Tests : Game_Test
 		On(true, "GET_READY_Text");
 		On(false, "Tut_Nug_01", "Tut_Nug_02");
 		Run("wait 8");
+		Assert.Null(Obj("Demo_Hand"));
 		Assert.Equal(5, Pref("ST_Tutorial_Level"));
 		On(false, "GET_READY_Text");
 		On(true, "Tut_Radar");
@@ -181,6 +183,12 @@ public class Enemy_Tutorial_Pause_Tests : Game_Test
 		float t = Time.time;
 		Run("wait 0.1");
 		Assert.True(Time.timeScale == 0f && Time.time == t);
+		Ui("Un_Pause_Game false");
+		Assert.True(Time.timeScale == 1f && Obj("Touch_Controls").activeSelf);
+		Get<Scoring_Script>("Scoring").Score_Update(100);
+		Run("touch 4 down", "touch 4 up", "wait 0.02");
+		Assert.True(Time.timeScale == 0f && Obj("Paused_Score_Text").activeInHierarchy);
+		Assert.Equal("250", Get<Text>("Paused_Score_Text").text);
 		Ui("Toggle_Instructions true");
 		On(true, "Diddy_Help", "Diddy_Help_Close_Button");
 		On(false, "Paused_Background", "Paused_Home_Button");
@@ -216,21 +224,22 @@ public class Enemy_Tutorial_Pause_Tests : Game_Test
 	[Fact]
 	public void Rule_pause_through_zone_4()
 	{
-		// Pausing turns the touch controls off, so zone 4 cannot close the menu; after Un_Pause_Game the next release closes Pause_Screen.
+		// Pausing turns the touch controls off, so zone 4 cannot close the menu; the menu's close hides
+		// the pause screen and the mini licence on it, and one release opens them again.
+		PlayerPrefs.SetInt("ST_Licence_Level", 1);
+		PlayerPrefs.SetInt("ST_Licence_Miner", 4);
 		Play();
 		var pause = Get<Pause_Controler_Script>("Pause_Controler");
 		Run("touch 4 down", "touch 4 up", "wait 0.02", "touch 4 down", "touch 4 up", "wait 0.02");
 		Assert.True(Time.timeScale == 0f && pause.Pause_Counter == 0);
 		On(true, Menu);
+		Assert.True(Obj("Mini_Licence_Miner").activeInHierarchy);
 		Ui("Un_Pause_Game false");
 		Assert.Equal(1f, Time.timeScale);
-		On(true, "Touch_Controls", "Pause_Screen");
-		On(false, "Paused_Background", "Paused_Home_Button");
+		Assert.False(Obj("Pause_Screen").activeInHierarchy || Obj("Mini_Licence_Miner").activeInHierarchy);
 		Run("touch 4 down", "touch 4 up", "wait 0.02");
-		Assert.True(Time.timeScale == 1f && pause.Pause_Counter == 1);
-		On(false, Menu);
-		Run("touch 4 down", "touch 4 up", "wait 0.02");
-		Assert.Equal(0f, Time.timeScale);
+		Assert.True(Time.timeScale == 0f && pause.Pause_Counter == 0);
 		On(true, Menu);
+		Assert.True(Obj("Mini_Licence_Miner").activeInHierarchy);
 	}
 }

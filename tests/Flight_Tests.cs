@@ -116,9 +116,12 @@ public class Flight_Tests : Game_Test
 		Assert.Equal(0.6f, Get<GUIBarScript>("Energy_Bar").Value, 3);
 		Assert.Equal(new Color(1f, 0f, 0f, 1f), Get<Image>("Energy_Bar_Mk2").color);
 		Assert.True(Clones("Damage_Fx") == 1 && Clones("Ship_Hit_Fx") == 1 && Said("play Rock_Hit"));
+		GameObject fx = Obj("Ship_Hit_Fx(Clone)");
 		Run("wait 1.1");
 		Assert.Equal(new Color(1f, 1f, 1f, 0.5f), Get<Image>("Energy_Bar_Mk2").color);
+		Run("wait 1");
 		Host.Hit(Obj("Player"), Tagged("Asstroid"));
+		Assert.True(fx == null && Obj("Ship_Hit_Fx(Clone)") != null);
 		Host.Hit(Obj("Player"), Tagged("Asstroid"));
 		Assert.True(Ship.Crashing && Obj("Player").rigidbody.useGravity);
 		Run("wait 4.9");
@@ -166,18 +169,21 @@ public class Flight_Tests : Game_Test
 			Host.Frame();
 			if (shown != pickup.GetComponent<Renderer>().enabled) blinks++;
 		}
-		Assert.InRange(blinks, 6, 10);
-		Run("wait 2.3");
-		Assert.True(pickup == null && Said("play Pickup_Gone") && Clones("Pickup_Fx") >= 2);
+		Assert.InRange(blinks, 4, 10);
+		Run("wait 2.4");
+		Assert.True(pickup == null && Said("play Pickup_Gone") && Clones("Pickup_Fx") == 1);
 
 		Host.Hit(Obj("Player"), Tagged("Asstroid"));
 		Health_Pickup();
 		Run("wait 1.1", "hit Player Pickup_Health(Clone)");
 		Assert.Equal(1f, Ship.Energy);
 		Assert.Equal(new Color(0f, 1f, 0f, 1f), Get<Image>("Energy_Bar_Mk2").color);
-		Assert.True(Clones("Pickup_Claimed") >= 1);
+		Assert.True(Clones("Pickup_Claimed") >= 1 && Times("play Shield_Boost") == 1);
 		Run("wait 0.02");
 		Assert.Null(Obj("Pickup_Health(Clone)"));
+		Health_Pickup();
+		Run("wait 2.1", "hit Player Pickup_Health(Clone)");
+		Assert.Equal(2, Times("play Shield_Boost"));
 	}
 
 	[Fact]
@@ -189,6 +195,8 @@ public class Flight_Tests : Game_Test
 		Assert.Equal(1, nugget.GetComponent<Fruit_Script>().Im_Being_Towed);
 		Run("wait 0.5");
 		Assert.True(Obj("Tractor_Beam").activeSelf);
+		Assert.Equal(Obj("Player").transform.position, Obj("Tractor_Beam").transform.position);
+		Assert.InRange(Obj("Tractor_Beam_Arm").transform.localPosition.z, 1.322f, 2f);
 		Assert.Equal(1, Get<Tractor_Beam_Arm_Script>("Tractor_Beam_Arm").Teactor_Beam_Arm_Mode);
 		Assert.True(nugget.rigidbody.velocity.z < 0f);
 		Run("click Player", "wait 0.06");

@@ -72,7 +72,7 @@ namespace UnityEngine
 
 		static bool Live(Behaviour b)
 		{
-			return b.enabled && !b.destroyed && b.gameObject.active && !b.gameObject.destroyed;
+			return b.enabled && !b.destroyed && b.gameObject.activeInHierarchy && !b.gameObject.destroyed;
 		}
 
 		static List<MonoBehaviour> Behaviours() { return scene.SelectMany(g => g.components).OfType<MonoBehaviour>().ToList(); }
@@ -107,35 +107,40 @@ namespace UnityEngine
 		/// <summary>Sends a message to every live script on the object.</summary>
 		static void Send(GameObject g, string message, object argument = null)
 		{
-			if (g == null || !g.active) return;
+			if (g == null || !g.activeInHierarchy) return;
 			foreach (MonoBehaviour b in g.components.OfType<MonoBehaviour>().ToList())
 				if (Live(b)) Call(b, message, argument);
 		}
 
-		/// <summary>One frame: Start for the new, FixedUpdate and physics, Update, OnGUI, destroys, then a pending LoadLevel.</summary>
+		/// <summary>The object, its components and its children (the children's children too) are gone.</summary>
+		static void Kill(Object o)
+		{
+			o.destroyed = true;
+			if (o is GameObject g)
+			{
+				g.components.ForEach(c => c.destroyed = true);
+				scene.Remove(g);
+				foreach (GameObject child in scene.Where(c => ReferenceEquals(c.transform.parent?.gameObject, g)).ToList()) Kill(child);
+			}
+			else if (o is Component c) c.gameObject.components.Remove(c);
+		}
+
+		/// <summary>One frame: the engine's own components, Start for the new, FixedUpdate and physics, Update, OnGUI, destroys, then a pending LoadLevel.</summary>
 		public static void Frame()
 		{
 			Drawn.Clear();
 			Time.deltaTime = Time.fixedDeltaTime * Time.timeScale;
+			foreach (Component c in scene.Where(g => g.activeInHierarchy).SelectMany(g => g.components).ToList()) c.Tick();
 			foreach (MonoBehaviour b in Behaviours())
 				if (!b.started && Live(b)) { b.started = true; Call(b, "Start"); }
 			if (Time.timeScale > 0f)
 			{
 				foreach (MonoBehaviour b in Behaviours()) if (b.started && Live(b)) Call(b, "FixedUpdate");
-				foreach (Rigidbody r in scene.Where(g => g.active).SelectMany(g => g.components).OfType<Rigidbody>().ToList()) r.Step(Time.fixedDeltaTime);
+				foreach (Rigidbody r in scene.Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<Rigidbody>().ToList()) r.Step(Time.fixedDeltaTime);
 			}
 			foreach (MonoBehaviour b in Behaviours()) if (b.started && Live(b)) Call(b, "Update");
 			foreach (MonoBehaviour b in Behaviours()) if (b.started && Live(b)) Call(b, "OnGUI");
-			foreach (Object o in doomed.ToList())
-			{
-				o.destroyed = true;
-				if (o is GameObject g)
-				{
-					g.components.ForEach(c => c.destroyed = true);
-					scene.Remove(g);
-				}
-				else if (o is Component c) c.gameObject.components.Remove(c);
-			}
+			foreach (Object o in doomed.ToList()) Kill(o);
 			doomed.Clear();
 			Input.down.Clear();
 			Input.up.Clear();

@@ -1,4 +1,4 @@
-// Stand-in for Unity's sound, rendering and screen types: fields only; a clip played is printed as one line.
+// Stand-in for Unity's sound, rendering and screen types: fields only; a clip played is printed as one line; a playing source's time runs, playOnAwake plays, autodestruct ends an effect.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -19,7 +19,20 @@ namespace UnityEngine
 		public bool loop;
 		public float time;
 		public bool mute;
-		public void Play() { Host.Print("play " + (clip == null ? "(no clip)" : clip.name) + (loop ? " (loop)" : "")); }
+		public bool playOnAwake;
+		bool awake, playing;
+		public void Play() { playing = true; Host.Print("play " + (clip == null ? "(no clip)" : clip.name) + (loop ? " (loop)" : "")); }
+
+		/// <summary>Plays when its object starts, if playOnAwake; time advances with game time while it plays.</summary>
+		internal override void Tick()
+		{
+			if (!awake)
+			{
+				awake = true;
+				if (playOnAwake && enabled) Play();
+			}
+			if (playing) time += Time.deltaTime;
+		}
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { Host.Print("play " + (clip == null ? "(no clip)" : clip.name)); }
 	}
 
@@ -33,6 +46,19 @@ namespace UnityEngine
 	{
 		public bool enableEmission = true;
 		public int maxParticles = 1000;
+	}
+
+	/// <summary>The legacy particle animator: with autodestruct, its object is destroyed 2 s after it starts, as its particles die out.</summary>
+	public class ParticleAnimator : Component
+	{
+		public bool autodestruct;
+		float started = -1f;
+
+		internal override void Tick()
+		{
+			if (started < 0f) started = Time.time;
+			else if (autodestruct && Time.time >= started + 2f) Destroy(gameObject);
+		}
 	}
 
 	public class Renderer : Component

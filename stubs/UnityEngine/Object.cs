@@ -40,7 +40,7 @@ namespace UnityEngine
 		internal bool active = true;
 		internal readonly bool prefab;
 		internal readonly List<Component> components = new List<Component>();
-		/// <summary>A prefab's other parts, cloned with it (its children in Unity).</summary>
+		/// <summary>A prefab's other parts, cloned with it: its children, or objects that go along with it.</summary>
 		internal GameObject[] parts = new GameObject[0];
 		public Transform transform { get; private set; }
 
@@ -55,7 +55,8 @@ namespace UnityEngine
 		}
 
 		public bool activeSelf { get { return active; } }
-		public bool activeInHierarchy { get { return active && !prefab; } }
+		/// <summary>Active, and so are all its parents.</summary>
+		public bool activeInHierarchy { get { return active && !prefab && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 		public void SetActive(bool value) { active = value; }
 		public Rigidbody rigidbody { get { return GetComponent<Rigidbody>(); } }
 
@@ -78,6 +79,7 @@ namespace UnityEngine
 				if (transform != null)
 				{
 					components.Remove(transform);
+					t.parent = transform.parent;
 					t.position = transform.position;
 				}
 				transform = t;
@@ -86,7 +88,7 @@ namespace UnityEngine
 			return component;
 		}
 
-		static IEnumerable<GameObject> Active() { return Host.scene.Where(g => g.active && !g.destroyed); }
+		static IEnumerable<GameObject> Active() { return Host.scene.Where(g => g.activeInHierarchy && !g.destroyed); }
 		public static GameObject Find(string name) { return Active().FirstOrDefault(g => g.name == name); }
 		public static GameObject FindWithTag(string tag) { return Active().FirstOrDefault(g => g.tag == tag); }
 		public static GameObject[] FindGameObjectsWithTag(string tag) { return Active().Where(g => g.tag == tag).ToArray(); }
@@ -132,6 +134,8 @@ namespace UnityEngine
 		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 
 		internal virtual Component Copy() { return (Component)MemberwiseClone(); }
+		/// <summary>The engine's own work for the component, once a frame while its object is active in the hierarchy.</summary>
+		internal virtual void Tick() { }
 
 		static readonly Dictionary<Type, FieldInfo[]> fields = new Dictionary<Type, FieldInfo[]>();
 
@@ -171,16 +175,32 @@ namespace UnityEngine
 		}
 	}
 
-	/// <summary>No hierarchy: local values are the world values.</summary>
+	/// <summary>position and rotation are world values; localPosition and localRotation are relative to the parent (the world without one).</summary>
 	public class Transform : Component
 	{
-		public Vector3 position { get; set; }
-		public Quaternion rotation { get; set; } = Quaternion.identity;
+		Transform parent_transform;
+		/// <summary>Set, it keeps the world position and rotation, as the engine does.</summary>
+		public Transform parent
+		{
+			get { return parent_transform; }
+			set { Vector3 p = position; Quaternion r = rotation; parent_transform = value; position = p; rotation = r; }
+		}
+		public Vector3 localPosition { get; set; }
+		public Quaternion localRotation { get; set; } = Quaternion.identity;
 		public Vector3 localScale { get; set; } = Vector3.one;
-		public Vector3 localPosition { get { return position; } set { position = value; } }
-		public Quaternion localRotation { get { return rotation; } set { rotation = value; } }
+		static Quaternion Inverse(Quaternion q) { return new Quaternion(-q.x, -q.y, -q.z, q.w); }
+		public Vector3 position
+		{
+			get { return parent == null ? localPosition : parent.position + parent.rotation * localPosition; }
+			set { localPosition = parent == null ? value : Inverse(parent.rotation) * (value - parent.position); }
+		}
+		public Quaternion rotation
+		{
+			get { return parent == null ? localRotation : parent.rotation * localRotation; }
+			set { localRotation = parent == null ? value : Inverse(parent.rotation) * value; }
+		}
 		public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-		public Vector3 localEulerAngles { get { return eulerAngles; } set { eulerAngles = value; } }
+		public Vector3 localEulerAngles { get { return localRotation.eulerAngles; } set { localRotation = Quaternion.Euler(value); } }
 		public Vector3 TransformDirection(Vector3 direction) { return rotation * direction; }
 		public void LookAt(Vector3 worldPosition) { rotation = Quaternion.LookRotation(worldPosition - position); }
 	}
