@@ -1,4 +1,4 @@
-// The host's part: builds "Title_Scean", then runs the commands of shared/HOST.md from standard input.
+// The host's part: builds "Title_Scean", then runs the commands of README.md from standard input.
 public static class Program
 {
 	public static void Main()

@@ -115,8 +115,7 @@ public class Title_Tests : Game_Test
 	public void Job_07_title_animations()
 	{
 		T();
-		Host.Mouse(5000, -5000);
-		Run("wait 3");
+		Run("mouse 5000 -5000", "wait 3");
 		Assert.Equal((Time.time * 100f) % 360f, Y("Diddy_Naught"), 0);
 		float x = At("Title_Camera").x;
 		Assert.InRange(x, 0.01f, Mathf.Sin(Time.time / 5) * 5);
@@ -141,7 +140,7 @@ public class Title_Tests : Game_Test
 		Assert.Contains("Radar_Texture (10, 10, 50, 50)", Host.Drawn);
 		Run("click Radar", "click Radar");
 		Assert.Equal(2, Get<Test_Gui_Script>("Radar").Test);
-		Get<ShowSliderValue>("Slider_Label").UpdateLabel(0.456f);
+		Run("ui ShowSliderValue.UpdateLabel 0.456");
 		Assert.Equal("46%", Get<Text>("Slider_Label").text);
 	}
 
