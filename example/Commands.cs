@@ -58,12 +58,8 @@ public static class Commands
 		MethodInfo method = script == null ? null : script.GetType().GetMethod(parts[1]);
 		if (method == null) { Host.Print("no button " + target); return; }
 		ParameterInfo[] p = method.GetParameters();
-		object[] arguments = null;
-		try
-		{
-			if (p.Length != (value == null ? 0 : 1)) throw new FormatException();
-			if (value != null) arguments = new[] { Convert.ChangeType(value, p[0].ParameterType, CultureInfo.InvariantCulture) };
-		}
+		object[] arguments;
+		try { arguments = p.Length == 0 && value == null ? null : new[] { Convert.ChangeType(value, p[0].ParameterType, CultureInfo.InvariantCulture) }; }
 		catch (Exception)
 		{
 			Host.Print((value == null ? "no value" : "'" + value + "'") + " does not fit " + target + "(" + string.Join(", ", p.Select(q => q.ParameterType.Name)) + ")");
