@@ -432,7 +432,7 @@ public class Game_Contorler_Script : MonoBehaviour {
 			Gui_Life_Image_03.enabled = true;
 			// Cleared so that Reset_Player below starts a fresh respawn sequence (mode 0 to 1)
 			// instead of continuing one.
-			Build_Game_Mode = 0;
+			Player_Respawn_Mode = 0;
 			Reset_Player();
 			This_Spawm_Astorids_Script.Start();
 		}

@@ -46,14 +46,12 @@ public class Spawn_Astorids : MonoBehaviour {
 					My_Vec.x = Random.Range(-20,20);
 					My_Vec.y = 15.05745f;
 					My_Vec.z = Random.Range(-20,20);
-					if(My_Vec.x > Base.transform.position.x-3.0f & My_Vec.x < Base.transform.position.x+3.0f){
-						if(My_Vec.z > Base.transform.position.z-3.0f & My_Vec.z < Base.transform.position.z+3.0f){
-							Pass = 1;
-						}
-					}else if(My_Vec.x > Player.transform.position.x-3.0f & My_Vec.x < Player.transform.position.x+3.0f){
-						if(My_Vec.z > Player.transform.position.z-3.0f & My_Vec.z < Player.transform.position.z+3.0f){
-							Pass = 1;
-						}
+					if(My_Vec.x > Base.transform.position.x-3.0f & My_Vec.x < Base.transform.position.x+3.0f
+						& My_Vec.z > Base.transform.position.z-3.0f & My_Vec.z < Base.transform.position.z+3.0f){
+						Pass = 1;
+					}else if(My_Vec.x > Player.transform.position.x-3.0f & My_Vec.x < Player.transform.position.x+3.0f
+						& My_Vec.z > Player.transform.position.z-3.0f & My_Vec.z < Player.transform.position.z+3.0f){
+						Pass = 1;
 					}else{
 						Pass = 0;
 					}

@@ -97,6 +97,7 @@ public class Mining_Tests : Game_Test
 		{
 			Vector3 p = Obj(near).transform.position;
 			Assert.DoesNotContain(rocks, r => System.Math.Abs(r.transform.position.x - p.x) < 3f && System.Math.Abs(r.transform.position.z - p.z) < 3f);
+			Assert.Contains(rocks, r => System.Math.Abs(r.transform.position.x - p.x) < 3f && System.Math.Abs(r.transform.position.z - p.z) >= 3f);
 		}
 		Run("hit Player Ground", "wait 4");
 		Assert.False(Get<Image>("Life_1").enabled);
@@ -118,6 +119,24 @@ public class Mining_Tests : Game_Test
 		Run("wait 3.1");
 		Assert.All(new[] { "Life_1", "Life_2", "Life_3" }, n => Assert.True(Get<Image>(n).enabled));
 		Assert.Equal(50, Named("Astorid").Length);
+	}
+
+	[Fact]
+	public void Rule_last_life_lost_in_the_level_complete_bonus_still_ends_the_game()
+	{
+		Save(50, 5, 1, 4);
+		Play();
+		Run("hit Player Ground", "wait 7", "hit Player Ground", "wait 7");
+		for (int i = 0; i < 3; i++) Host.Hit(Obj("Player"), Named("Astorid")[0]);
+		Assert.True(Get<Player_Script>("Player").Crashing);
+		Break(50);
+		Run("wait 0.02");
+		foreach (GameObject n in Named("Nugget(")) Host.Enter(n, Obj("Nugget_Safe_Zone"));
+		Run("wait 5.2");
+		Assert.True(Obj("GAME_OVER_Text").activeSelf);
+		Run("wait 1.5");
+		Assert.False(Obj("GAME_OVER_Text").activeSelf);
+		Assert.True(Obj("START_Text").activeSelf && Obj("Restart_Button").activeSelf);
 	}
 
 	[Fact]
