@@ -133,7 +133,7 @@ void FixedUpdate(){
 
      if (distance < Stop_Distance) {
 
-     rigidbody.velocity.Set(0, 0, 0);
+     rigidbody.velocity = Vector3.zero;
      rigidbody.drag = 0.5f;
 
      }else{

@@ -37,6 +37,9 @@ public class Enemy_Tutorial_Pause_Tests : Game_Test
 		Assert.True(Vector3.Distance(ufo.transform.position, ship.transform.position) < far - 1f);
 		Vector3 to = (ship.transform.position - ufo.transform.position).normalized;
 		Assert.True(Vector3.Distance(ufo.transform.TransformDirection(Vector3.forward), to) < 0.1f);
+		ufo.transform.position = ship.transform.position - to;
+		Run("wait 0.02");
+		Assert.Equal(Vector3.zero, ufo.rigidbody.velocity);
 		Until(() => Clones("UFO_Missile") > 0);
 		GameObject missile = Obj("UFO_Missile(Clone)");
 		Run("wait 0.02");
