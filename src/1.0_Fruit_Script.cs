@@ -112,6 +112,7 @@ public class Fruit_Script : MonoBehaviour {
 		{
 			if (Auto_Distruct_Timer < Time.time)
 			{
+				Destroy (My_Nug_Spawn_Fx);
 				Destroy (gameObject);
 			}
 		}			
@@ -137,6 +138,7 @@ public class Fruit_Script : MonoBehaviour {
 
 		}
 		
+		Destroy(My_Nug_Spawn_Fx);
 		Destroy(gameObject);
 	}
 	

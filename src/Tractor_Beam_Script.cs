@@ -24,6 +24,7 @@ public class Tractor_Beam_Script : MonoBehaviour {
 			My_Tractor_Beam_Arm_Script.Teactor_Beam_Arm_Mode = 0;
 		}
 		if(Tracktor_Beam_On != Last_Beam_Status){
+			Last_Beam_Status = Tracktor_Beam_On;
 			if(Tracktor_Beam_On == 0){
 				Beam.SetActive(false);
 				My_Tractor_Beam_Arm_Script.Teactor_Beam_Arm_Mode = 1;

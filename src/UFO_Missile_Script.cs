@@ -100,6 +100,7 @@ if(Mode == 0 & Timer < Time.time){
 
     // Gives back this missile's slot in the shared count. The collision path below does the same.
     Missile_Handeler.Missiles = Missile_Handeler.Missiles - 1;
+    Mode = 2;
 
     Destroy(this.gameObject);
 
@@ -108,6 +109,12 @@ if(Mode == 0 & Timer < Time.time){
  }
 
 void OnCollisionEnter(Collision collision) {
+
+    // Mode 2 means the missile has already exploded and given back its slot.
+    if(Mode == 2){
+        return;
+    }
+    Mode = 2;
     
     This_Object = Instantiate(Explosion, transform.position, transform.rotation) as GameObject;
 
