@@ -4,8 +4,6 @@ using UnityEngine.UI;
 [RequireComponent (typeof (Text))]
 
 public class ShowSliderValue : MonoBehaviour {
-	public ShowSliderValue () {}
-	
 	public void UpdateLabel (float value) {
 		Text textElement = GetComponent<Text>();
 		// If the UI Text component is assigned, update its text element

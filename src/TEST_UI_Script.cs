@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class TEST_UI_Script : MonoBehaviour {
 
-	public TEST_UI_Script () {}
-
 	// Use this for initialization
 	void Start () {
 

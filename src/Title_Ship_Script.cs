@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class Title_Ship_Script : MonoBehaviour {
 
-	public Title_Ship_Script () {}
-
 	// Use this for initialization
 	void Start () {
 	}

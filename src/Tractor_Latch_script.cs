@@ -2,8 +2,6 @@ using UnityEngine;
 
 public class Tractor_Latch_script : MonoBehaviour {
 
-	public Tractor_Latch_script () {}
-
 	// Use this for initialization
 	void Start () {
 	
