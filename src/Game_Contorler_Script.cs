@@ -602,10 +602,7 @@ public class Game_Contorler_Script : MonoBehaviour {
 		
 		if(Update_Nuggets_Mode == 1 && Update_Nuggets_Timer < Time.time)
 		{
-			Image Energy_Bar_Image_m = Energy_Bar_Image;
-
 			Energy_Bar_Image.color = new Color(Energy_Bar_Image.color.r, Energy_Bar_Image.color.g, Energy_Bar_Image.color.b, 0.5f);
-			Energy_Bar_Image_m.color = Energy_Bar_Image.color;
 			GUI_1_NUG_Object.SetActive(false);
 			Update_Nuggets_Mode = 0;
 		} // End of if for Update_Nuggets_Mode 

@@ -20,7 +20,7 @@ void FixedUpdate () {
 		
 		if (Time.time > Time_To_Render_Change & Mode == 0) {
 		
-			Rigidbody myNewRigidbody = gameObject.AddComponent<Rigidbody>();
+			gameObject.AddComponent<Rigidbody>();
 			
 			Mode = 1;
 			

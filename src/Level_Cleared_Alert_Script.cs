@@ -26,8 +26,6 @@ bool Blink_Bool = true;
 	// Update is called once per frame
 	void Update () {
 	
-	bool Temp_Bool = true;
-	
 	
 	// Setting Mode to 2 starts the alert. The sound plays once, then Mode 3 blinks the text.
 	if (Mode == 2) {
@@ -40,13 +38,13 @@ bool Blink_Bool = true;
 	if (Mode == 3) {
 	
 	// Each half-blink lasts 0.4 s. Allready_Run marks that the current half has already started.
-	if (Blink_Bool == Temp_Bool & Allready_Run == false) {
+	if (Blink_Bool == true & Allready_Run == false) {
 	My_Text.enabled = true;
 	Allready_Run = true;
 	Blink_Timer = Time.time+.4f;
 	}
 	
-	if (Blink_Bool == Temp_Bool & Allready_Run == Temp_Bool & Blink_Timer < Time.time) {
+	if (Blink_Bool == true & Allready_Run == true & Blink_Timer < Time.time) {
 	Blink_Bool = false;
 	Allready_Run = false;
 	}
@@ -58,7 +56,7 @@ bool Blink_Bool = true;
 	Blink_Timer = Time.time+.4f;
 	}
 	
-	if (Blink_Bool == false & Allready_Run == Temp_Bool & Blink_Timer < Time.time) {
+	if (Blink_Bool == false & Allready_Run == true & Blink_Timer < Time.time) {
 	Blink_Bool = true;
 	Allready_Run = false;
 	Blink_Count += 1;

@@ -18,7 +18,7 @@ public class PickUp_Script : MonoBehaviour
     void Start()
     {
         Life_Timer=Time.time+10.0f;
-        GameObject This_Object = (GameObject)Instantiate(Disapair_Fx, transform.position, transform.rotation);
+        Instantiate(Disapair_Fx, transform.position, transform.rotation);
         AudioSource.PlayClipAtPoint(Spawn_Sound,My_Listener.position);
     }
 
@@ -50,7 +50,7 @@ public class PickUp_Script : MonoBehaviour
 
         if(Life_Timer<Time.time)
         {
-            GameObject This_Object = (GameObject)Instantiate(Disapair_Fx, transform.position, transform.rotation);
+            Instantiate(Disapair_Fx, transform.position, transform.rotation);
             AudioSource.PlayClipAtPoint(Dissapair_Sound,My_Listener.position);
             Destroy(gameObject);
         }

@@ -40,9 +40,8 @@ public class Title_Camera_Script : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool Direction_Streight = true;
 		// Runs once: starts the 2-second fly-in and removes the title text and buttons.
-		if(Move_On == Direction_Streight & Mode == 0){
+		if(Move_On == true & Mode == 0){
 			End_Time = Time.time + 2.0f;
 			Mode = 1;
 
@@ -50,7 +49,7 @@ public class Title_Camera_Script : MonoBehaviour {
 			Destroy(Button1);
 			Destroy(Button2);
 		}
-		if(Move_On == Direction_Streight & Mode == 1){
+		if(Move_On == true & Mode == 1){
 			if(!Play_Woosh){
 				AudioSource.PlayClipAtPoint(GO,transform.position);
 				My_AudioSource.clip = Whoosh;

@@ -24,7 +24,6 @@ public class Tut_Done_Alert_Script : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-		bool True = true;
 		// Mode 2 starts the alert: the sound plays once and the alert moves to blink mode 3.
 		if(Mode == 2){
 			Mode = 3;
@@ -34,12 +33,12 @@ public class Tut_Done_Alert_Script : MonoBehaviour {
 		// Each blink shows the text for 0.2s and hides it for 0.2s; after the fourth hide the text
 		// stays on for 1 second (mode 4), then clears to mode 0.
 		if(Mode == 3){
-			if(Blink_Bool == True && !Allready_Run){
+			if(Blink_Bool == true && !Allready_Run){
 				My_Text.enabled = true;
 				Allready_Run = true;
 				Blink_Timer = Time.time + 0.2f;
 			}
-			if(Blink_Bool == True && Allready_Run == True && Blink_Timer < Time.time){
+			if(Blink_Bool == true && Allready_Run == true && Blink_Timer < Time.time){
 				Blink_Bool = false;
 				Allready_Run = false;
 			}
@@ -48,7 +47,7 @@ public class Tut_Done_Alert_Script : MonoBehaviour {
 				Allready_Run = true;
 				Blink_Timer = Time.time + 0.2f;
 			}
-			if(Blink_Bool == false && Allready_Run == True && Blink_Timer < Time.time){
+			if(Blink_Bool == false && Allready_Run == true && Blink_Timer < Time.time){
 				Blink_Bool = true;
 				Allready_Run = false;
 				Blink_Count ++;

@@ -77,7 +77,7 @@ void FixedUpdate(){
     // -1 means no self-destruct is pending. The timer is set only after the saucer is shot down.
     if(Auto_Distruct_Timer != -1 & Auto_Distruct_Timer < Time.time){
 
-        Baddy_Controler_Script Baddy_Controler = (Baddy_Controler_Script)Baddy_Game_Controler.GetComponent<Baddy_Controler_Script>();
+        Baddy_Controler_Script Baddy_Controler = Baddy_Game_Controler.GetComponent<Baddy_Controler_Script>();
         Baddy_Controler.Remove_Baddy( UFO_Type, transform.position );
 
         Destroy(gameObject);
@@ -183,7 +183,7 @@ void OnCollisionEnter(Collision collision) {
 
            This_Object = Instantiate(Debri, transform.position, transform.rotation) as GameObject;
 
-          Baddy_Controler_Script Baddy_Controler = (Baddy_Controler_Script)Baddy_Game_Controler.GetComponent<Baddy_Controler_Script>();
+          Baddy_Controler_Script Baddy_Controler = Baddy_Game_Controler.GetComponent<Baddy_Controler_Script>();
           Baddy_Controler.Remove_Baddy( UFO_Type, transform.position );
 
           Destroy(gameObject);

@@ -25,7 +25,7 @@ void Start () {
  
         This_Object = GameObject.FindWithTag("Missile_Handeler");
 
-        Missile_Handeler_Script Missile_Handeler = (Missile_Handeler_Script)This_Object.GetComponent<Missile_Handeler_Script>();
+        Missile_Handeler_Script Missile_Handeler = This_Object.GetComponent<Missile_Handeler_Script>();
 
         // A spawn is refused once the count has reached Max_Missiles.
         if(Missile_Handeler.Missiles >= Missile_Handeler.Max_Missiles){
@@ -96,7 +96,7 @@ if(Mode == 0 & Timer < Time.time){
     This_Object = GameObject.FindWithTag("Missile_Handeler");
     This_Object.transform.position = transform.position;
 
-    Missile_Handeler_Script Missile_Handeler = (Missile_Handeler_Script)This_Object.GetComponent<Missile_Handeler_Script>();
+    Missile_Handeler_Script Missile_Handeler = This_Object.GetComponent<Missile_Handeler_Script>();
 
     // Gives back this missile's slot in the shared count. The collision path below does the same.
     Missile_Handeler.Missiles = Missile_Handeler.Missiles - 1;
@@ -121,7 +121,7 @@ void OnCollisionEnter(Collision collision) {
     This_Object = GameObject.FindWithTag("Missile_Handeler");
     This_Object.transform.position = transform.position;
 
-    Missile_Handeler_Script Missile_Handeler = (Missile_Handeler_Script)This_Object.GetComponent<Missile_Handeler_Script>();
+    Missile_Handeler_Script Missile_Handeler = This_Object.GetComponent<Missile_Handeler_Script>();
 
     Missile_Handeler.Missiles = Missile_Handeler.Missiles - 1;
 
