@@ -378,12 +378,12 @@ public class Player_Script : MonoBehaviour
         // values that are never read.
         if(ctrl!=null)
         {
-            TouchStick my_stick=ctrl.GetStick(0);
-            TouchZone my_zone_1=ctrl.GetZone(0);
-            TouchZone my_zone_2=ctrl.GetZone(1);
-            TouchZone my_zone_3=ctrl.GetZone(2);
-            TouchZone my_zone_4=ctrl.GetZone(3);
-            TouchZone my_zone_5=ctrl.GetZone(4);
+            TouchStick my_stick=ctrl.GetStick(STICK_WALK);
+            TouchZone my_zone_1=ctrl.GetZone(ZONE_JUMP);
+            TouchZone my_zone_2=ctrl.GetZone(ZONE_FIRE1);
+            TouchZone my_zone_3=ctrl.GetZone(ZONE_FIRE2);
+            TouchZone my_zone_4=ctrl.GetZone(ZONE_SCREEN);
+            TouchZone my_zone_5=ctrl.GetZone(ZONE_PAUSE);
 
             if (my_stick.Pressed ()) {
                 // stick vector
@@ -453,7 +453,7 @@ public class Player_Script : MonoBehaviour
 
             // second zone, etc...
             if (my_zone_2.UniPressed ()) {
-                float xy = my_zone_2.GetMultiTouchDuration ();
+                float holdTime = my_zone_2.GetMultiTouchDuration ();
                 Vector2 vec = my_zone_2.GetMultiPos ();
 
                 Vector2 accDragV = my_zone_2.GetMultiDragDelta ();
@@ -475,11 +475,11 @@ public class Player_Script : MonoBehaviour
 
             // third zone, etc...
             if (my_zone_3.UniPressed ()) {
-                float TB = my_zone_3.GetMultiTouchDuration ();
+                float holdTime = my_zone_3.GetMultiTouchDuration ();
                 Vector2 Vec = my_zone_3.GetMultiPos ();
 
-                Vector2 XB = my_zone_3.GetMultiDragDelta ();
-                Vector2 YB = my_zone_3.GetMultiDragDelta (true);
+                Vector2 accDrag = my_zone_3.GetMultiDragDelta ();
+                Vector2 accDragPixels = my_zone_3.GetMultiDragDelta (true);
                 Fire_Missile=1;
             }
             if (my_zone_3.JustUniReleased ()) {
@@ -571,7 +571,7 @@ public class Player_Script : MonoBehaviour
                 float first_time = my_zone_4.GetMultiTouchDuration ();
                 Vector2 v_pos = my_zone_4.GetMultiPos ();
                 Vector2 v_drag = my_zone_4.GetMultiDragDelta ();
-                Vector2 v_dragXXX = my_zone_4.GetMultiDragDelta (true);
+                Vector2 v_dragPixels = my_zone_4.GetMultiDragDelta (true);
 
                 // test if uni finger drag gesture just happened: 
                 // two frames of movement within error margin
@@ -593,8 +593,8 @@ public class Player_Script : MonoBehaviour
                 Vector2 startPos = my_zone_4.GetReleasedMultiStartPos ();
                 Vector2 endPos = my_zone_4.GetReleasedMultiEndPos ();
                
-                int blaString = TouchZone.GetBoxPortion (2, 2, my_zone_4.GetReleasedMultiStartPos (TouchCoordSys.pix));
-                int blooString = TouchZone.GetBoxPortion (2, 2, my_zone_4.GetReleasedMultiEndPos (TouchCoordSys.pix));
+                int startBox = TouchZone.GetBoxPortion (2, 2, my_zone_4.GetReleasedMultiStartPos (TouchCoordSys.pix));
+                int endBox = TouchZone.GetBoxPortion (2, 2, my_zone_4.GetReleasedMultiEndPos (TouchCoordSys.pix));
 
                 // overal released velocity
                 Vector2 relVel = my_zone_4.GetReleasedMultiDragVel ();
