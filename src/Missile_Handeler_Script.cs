@@ -1,11 +1,11 @@
 using UnityEngine;
 
-public class Missile_Handeler_Script : MonoBehaviour {
-
-public int Missiles;
 /// <summary>
 /// Data holder only. This class never reads or changes either count.
 /// </summary>
+public class Missile_Handeler_Script : MonoBehaviour {
+
+public int Missiles;
 public int Max_Missiles = 3;
 
 	// Use this for initialization
